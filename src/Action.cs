@@ -1,0 +1,5 @@
+public class Action {
+    public string anim;
+    public Player player;
+    public ActionType type;
+}

@@ -1,0 +1,5 @@
+public enum FadeMode
+{
+    IN,
+    OUT
+}
